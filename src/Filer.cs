@@ -69,6 +69,7 @@ namespace テープ起こしヘルパー
 
         public static void setEncoding(String encode)
         {
+            encoding = Encoding.GetEncoding(encode);
             MessageBox.Show(encoding.ToString());
         }
 

@@ -42,10 +42,7 @@ namespace テープ起こしヘルパー
             if (filePath != "false")
             {
                 // ファイルを開く
-                System.IO.StreamReader sr = new System.IO.StreamReader(filePath, Encoding.GetEncoding("Shift_JIS"));
-                this.Text = sr.ReadToEnd();
-                // 閉じる
-                sr.Close();
+                this.Text = Filer.loadTextFileAll(filePath);
                 // The opened path becomes the save target, so overwrite save writes back to the
                 // same file.
                 this.saveFileDialog.FileName = filePath;
@@ -62,12 +59,8 @@ namespace テープ起こしヘルパー
             string filePath = this.getSelectedFile(this.saveFileDialog, isSelected);
             if (filePath != "false")
             {
-                // ファイルを開く
-                StreamWriter sw = new StreamWriter(filePath, false, Encoding.GetEncoding("Shift_JIS"));
                 // 保存したい文字列を出力する
-                sw.Write(this.Text);
-                // 閉じる
-                sw.Close();
+                Filer.writeTextFile(filePath, this.Text);
                 changeFlag = false;
                 return true;
             }

@@ -200,6 +200,9 @@ namespace テープ起こしヘルパー
                     button1_Click(null, null);
                     return true;
                 }
+                // Mono moves the focus on an arrow key even with Alt held, which would take an
+                // Alt+arrow shortcut away from TextBoxSpeak_KeyUp.
+                if ((keyData & Keys.Alt) == Keys.Alt) return false;
             }
             return base.ProcessDialogKey(keyData);
         }
