@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Text;
 using System.Drawing;
-using System.IO;
 
 namespace テープ起こしヘルパー
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace テープ起こしヘルパー
@@ -40,9 +41,7 @@ namespace テープ起こしヘルパー
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            string shortcutTexts = comboBoxes[0].Text;
-            for (int index = 1; index < 8; index++) shortcutTexts += "\n" + comboBoxes[index].Text;
-            Filer.writeTextFile(shortcutsFilePath, shortcutTexts);
+            Filer.writeTextFile(shortcutsFilePath, String.Join("\n", comboBoxes.Select(comboBox => comboBox.Text)));
         }
 
         private void InitializeComponent()
