@@ -140,6 +140,7 @@ namespace テープ起こしヘルパー
             {
                 setCombobox();
             }
+            form.Dispose();
         }
 
         private void フォーマットToolStripMenuItem_Click(object sender, EventArgs e)
@@ -159,6 +160,7 @@ namespace テープ起こしヘルパー
             {
                 setShortCut();
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -268,8 +270,8 @@ namespace テープ起こしヘルパー
         }
 
         /// <summary>
-        /// Returns false only on Cancel, which keeps the form open. Yes saves to the current path,
-        /// or asks for one when none has been set yet.
+        /// Returns false on Cancel, which keeps the form open. Yes saves to the current path, or asks
+        /// for one when none has been set yet, and also keeps the form open when that is cancelled.
         /// </summary>
         private bool checkSaved()
         {
@@ -278,8 +280,7 @@ namespace テープ起こしヘルパー
                 DialogResult dr = MessageBox.Show("ファイルの変更を保存しておりません。保存しますか？", "確認", MessageBoxButtons.YesNoCancel);
                 if (dr == DialogResult.Yes)
                 {
-                    remark.overSaveTextFile();
-                    return true;
+                    return remark.overSaveTextFile();
                 }
                 else if (dr == DialogResult.No)
                 {

@@ -102,6 +102,9 @@ namespace テープ起こしヘルパー.Tests
             Choose(DialogResult.Cancel);
             Menu(form, "ファイル", "終了");
             Assert.False(form.IsDisposed);
+            Choose(DialogResult.Yes);
+            Menu(form, "ファイル", "終了");
+            Assert.False(form.IsDisposed);
 
             Choose(DialogResult.Yes);
             FileName(Path.Combine(dir, "kept.txt"));
