@@ -42,7 +42,7 @@ namespace テープ起こしヘルパー
             this.Ctlcontrols.currentPosition = time;
         }
 
-        public void changetToVolume(int volume)
+        public void changeToVolume(int volume)
         {
             this.settings.volume += volume;
         }

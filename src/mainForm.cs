@@ -318,11 +318,11 @@ namespace テープ起こしヘルパー
         {
             shortcutTable.Add("音量を上げる", () =>
             {
-                mediaPlayer.changetToVolume(10);
+                mediaPlayer.changeToVolume(10);
             });
             shortcutTable.Add("音量を下げる", () =>
             {
-                mediaPlayer.changetToVolume(-10);
+                mediaPlayer.changeToVolume(-10);
             });
             shortcutTable.Add("ラウンドロビンを無効にする", () =>
             {
@@ -421,10 +421,10 @@ namespace テープ起こしヘルパー
                 // The eight default actions follow slot order: Alt+Up/Down switch the speaker,
                 // Alt+Left/Right skip 5 s, Ctrl+Up/Down change the volume, Ctrl+Left/Right skip 1
                 // s.
-                string shortcutDefalt = "発言者を一つ前に切り替える\n発言者を一つ後に切り替える\nプレイヤーを５秒巻き戻し\n";
-                shortcutDefalt += "プレイヤーを５秒早送り\n音量を上げる\n音量を下げる\nプレイヤーを１秒巻き戻し\n";
-                shortcutDefalt += "プレイヤーを１秒早送り";
-                Filer.writeTextFile(shortcutsFilePath, shortcutDefalt);
+                string shortcutDefault = "発言者を一つ前に切り替える\n発言者を一つ後に切り替える\nプレイヤーを５秒巻き戻し\n";
+                shortcutDefault += "プレイヤーを５秒早送り\n音量を上げる\n音量を下げる\nプレイヤーを１秒巻き戻し\n";
+                shortcutDefault += "プレイヤーを１秒早送り";
+                Filer.writeTextFile(shortcutsFilePath, shortcutDefault);
             }
         }
 
