@@ -49,7 +49,7 @@ namespace テープ起こしヘルパー
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
             this.SuspendLayout();
-            for (int index = 0; index < 8; index++)
+            for (int index = 0; index < comboBoxes.Length; index++)
             {
                 Label label = new Label();
                 label.AutoSize = true;

@@ -302,7 +302,7 @@ namespace テープ起こしヘルパー
         {
             int index;
             Queue<string> shortcutTexts = Filer.loadTextFileLine(shortcutsFilePath);
-            for (index = 0; index < 8; index++) shortcuts[index] = "";
+            for (index = 0; index < shortcuts.Length; index++) shortcuts[index] = "";
             index = 0;
             while (shortcutTexts.Count > 0)
             {
